@@ -62,5 +62,6 @@ public class PlayListClass : _DPlayList, PlayList, _DPlayListEvents_Event
     /// </summary>
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(17)]
     public virtual extern short GetCurrentSongIndex();
+    public virtual extern event _DPlayListEvents_OnSelectionChangedEventHandler OnSelectionChanged;
 }
 }
