@@ -3,7 +3,7 @@ namespace PLAYLISTLib {
 /// <summary>
 /// The .NET side of _DPlayListEvents: a handler added here hears OnSelectionChanged.
 /// </summary>
-[TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+[ComEventInterface(typeof(_DPlayListEvents), typeof(_DPlayListEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 public interface _DPlayListEvents_Event
 {
     event _DPlayListEvents_OnSelectionChangedEventHandler OnSelectionChanged;

@@ -7,9 +7,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 namespace PLAYLISTLib {
 [ClassInterface(ClassInterfaceType.None)]
-public class PlayListControl : _DPlayList
+public class PlayListControl : _DPlayList, IConnectionPointContainer, IConnectionPoint
 {
     /// <summary>
     /// Does what registering the control does on Windows: every new PlayList is then created on a
@@ -154,14 +155,48 @@ public class PlayListControl : _DPlayList
         return true;
     }
 
+    public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+    {
+        if (riid != typeof(_DPlayListEvents).GUID)
+        {
+            throw new COMException("No such connection point", unchecked((int)0x80040200));
+        }
+        ppCP = this;
+    }
+
+    public void Advise(object pUnkSink, out int pdwCookie)
+    {
+        pdwCookie = ++m_LastCookie;
+        m_Sinks[pdwCookie] = (_DPlayListEvents)pUnkSink;
+    }
+
+    public void Unadvise(int dwCookie)
+    {
+        m_Sinks.Remove(dwCookie);
+    }
+
+    public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) { throw new NotImplementedException(); }
+    public void GetConnectionInterface(out Guid pIID) { pIID = typeof(_DPlayListEvents).GUID; }
+    public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) { ppCPC = this; }
+    public void EnumConnections(out IEnumConnections ppEnum) { throw new NotImplementedException(); }
+
+    /// <summary>
+    /// Every change of the selected song is raised on each advised sink.
+    /// </summary>
     private void Select(int index)
     {
         m_Index = index;
+        foreach (_DPlayListEvents sink in m_Sinks.Values.ToList())
+        {
+            sink.OnSelectionChanged();
+        }
     }
 
     private List<string> m_Songs = new List<string>();
     private int m_Index = -1;
     private Random m_Random = new Random();
+    private Dictionary<int, _DPlayListEvents> m_Sinks = new Dictionary<int, _DPlayListEvents>();
+    private int m_LastCookie;
     public string m_WindowTitle;
     public short m_WindowWidth;
     public bool m_WindowOpen;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using PLAYLISTLib;
 using Xunit;
@@ -81,5 +82,26 @@ public class PlayListTests : IDisposable
         Assert.True(control.m_WindowOpen);
         m_PlayList.CloseExternalWindow();
         Assert.False(control.m_WindowOpen);
+    }
+
+    /// <summary>
+    /// Mono does not route += on a PlayList to the event provider, so this does the runtime's part.
+    /// </summary>
+    [Fact]
+    public void SelectionChangesRaiseOnSelectionChangedUntilTheHandlerIsRemoved()
+    {
+        Type providerType = typeof(_DPlayListEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+        _DPlayListEvents_Event provider = (_DPlayListEvents_Event)Activator.CreateInstance(providerType, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { m_PlayList }, null);
+        int raised = 0;
+        _DPlayListEvents_OnSelectionChangedEventHandler handler = () => raised++;
+        provider.OnSelectionChanged += handler;
+        m_PlayList.SearchForSongs("mp3", m_Folder);
+        m_PlayList.SelectFirstSong();
+        m_PlayList.SelectNextSong();
+        m_PlayList.SelectPreviousSong();
+        Assert.Equal(3, raised);
+        provider.OnSelectionChanged -= handler;
+        m_PlayList.SelectRandomSong();
+        Assert.Equal(3, raised);
     }
 }
