@@ -24,7 +24,7 @@ public class PlayListControl : _DPlayList, IConnectionPointContainer, IConnectio
 
     public short SearchForSongs(string fileExtension, string startingDir)
     {
-        if (startingDir == "" || !Directory.Exists(startingDir))
+        if (!Directory.Exists(startingDir))
         {
             return 0;
         }
