@@ -48,22 +48,27 @@ public class PlayListControl : _DPlayList, IConnectionPointContainer, IConnectio
         m_WindowOpen = false;
     }
 
-    /// <summary>
-    /// Each colour is kept as a COLORREF: red in the low byte, then green, then blue.
-    /// </summary>
     public void SetBkColor(short red, short green, short blue)
     {
-        m_BkColor = (byte)red | (byte)green << 8 | (byte)blue << 16;
+        m_BkColor = ColorRef(red, green, blue);
     }
 
     public void SetTextColor(short red, short green, short blue)
     {
-        m_TextColor = (byte)red | (byte)green << 8 | (byte)blue << 16;
+        m_TextColor = ColorRef(red, green, blue);
     }
 
     public void SetTextBkColor(short red, short green, short blue)
     {
-        m_TextBkColor = (byte)red | (byte)green << 8 | (byte)blue << 16;
+        m_TextBkColor = ColorRef(red, green, blue);
+    }
+
+    /// <summary>
+    /// Each colour is kept as a COLORREF: red in the low byte, then green, then blue.
+    /// </summary>
+    private static int ColorRef(short red, short green, short blue)
+    {
+        return (byte)red | (byte)green << 8 | (byte)blue << 16;
     }
 
     public string GetCurrentSong()
